@@ -106,9 +106,12 @@ namespace Dorrinex.EnterpriseManager.Foundation.Framework
         /// </summary>
         public static Func<string, string, DialogResult> Answer { get; set; }
 
+        /// <summary>
+        /// Zeigt die Meldung ohne Besitzer an: unter Mono würde ein Besitzer, der noch nicht angezeigt wird, dabei sein Load-Ereignis auslösen.
+        /// </summary>
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
-            return Answer != null ? Answer(text, caption) : MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+            return Answer != null ? Answer(text, caption) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
@@ -118,7 +121,7 @@ namespace Dorrinex.EnterpriseManager.Foundation.Framework
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return Answer != null ? Answer(text, caption) : MessageBox.Show(text, caption, buttons, icon);
+            return Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
     }
 }
