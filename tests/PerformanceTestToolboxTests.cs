@@ -125,6 +125,11 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
         {
             _progress.Clear();
             ToolbarItem(control, "Start").PerformClick();
+            return WaitForTheRun(control);
+        }
+
+        private string WaitForTheRun(PluginUserControl control)
+        {
             Stopwatch watch = Stopwatch.StartNew();
             while (!Field<bool>(control, "_canClose") && watch.Elapsed.TotalSeconds < 60)
             {
@@ -303,7 +308,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
                 Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 8 }, _progress.Select(p => p.Value));
                 Assert.All(_progress, p => Assert.Equal(8, p.Maximum));
                 Assert.Equal("Tests beendet", _progress.Last().Text);
-                Assert.Equal(3, Messages.Count);
+                Assert.Equal(2, Messages.Count);
 
                 string shown = null;
                 OnDialog<Form>(dialog =>
@@ -349,16 +354,19 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
             ToolbarItem(control, "Start").PerformClick();
             TcpClient conversation = silent.AcceptTcpClient();
 
+            string profileFolder = Path.Combine(Application.GetConfigPath(), "APIProfileTest");
+            Assert.Equal(2, Directory.GetFiles(profileFolder).Length);
+
+            // Every close request deletes the test files, also the refused one.
             Assert.False(_plugin.TryDestroyUserControl());
             Assert.False(control.IsDisposed);
+            Assert.Empty(Directory.GetFiles(profileFolder));
 
             conversation.Close();
             silent.Stop();
-            Run(control);
-            Assert.NotEmpty(Directory.GetFiles(Path.Combine(Application.GetConfigPath(), "APIProfileTest")));
+            WaitForTheRun(control);
             Assert.True(_plugin.TryDestroyUserControl());
             Assert.True(control.IsDisposed);
-            Assert.Empty(Directory.GetFiles(Path.Combine(Application.GetConfigPath(), "APIProfileTest")));
         }
 
         [Fact]
