@@ -6,7 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Dorrinex.EnterpriseManager.Foundation.Plugin;
 using Application = Dorrinex.EnterpriseManager.Foundation.Framework.Application;
@@ -37,6 +39,12 @@ namespace Dorrinex.EnterpriseManager.Host
             Text = "Dorrinex Enterprise Manager (Stand-in)";
             Width = 1000;
             Height = 700;
+            // The plug-ins' own dependencies lie beside them in the plug-in folder.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = Path.Combine(Application.Instance.PluginPath, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             new CompositionContainer(new DirectoryCatalog(Application.Instance.PluginPath)).ComposeParts(this);
             _pluginList.Items.AddRange(_plugins.OrderBy(p => (string)p.Metadata["Name"]).Select(p => (object)p.Metadata["Name"]).ToArray());
             _pluginList.DoubleClick += (s, e) => OpenPlugin();
