@@ -357,10 +357,7 @@ namespace DevExpress.XtraBars
     {
         public ItemClickEventArgs(BarItem item, object link)
         {
-            Item = item;
         }
-
-        public BarItem Item { get; }
     }
 
     public class LinkPersistInfo

@@ -75,14 +75,12 @@ namespace Dorrinex.EnterpriseManager.Foundation.Plugin
     {
         public PluginFunction(string pluginType, int order, string caption, PluginStartData startData, Func<PluginStartData, IWizardControl> wizardGetter)
         {
-            PluginType = pluginType;
             Order = order;
             Caption = caption;
             StartData = startData;
             WizardGetter = wizardGetter;
         }
 
-        public string PluginType { get; }
         public int Order { get; }
         public string Caption { get; }
         public PluginStartData StartData { get; }
@@ -153,11 +151,9 @@ namespace Dorrinex.EnterpriseManager.Foundation.Plugin
 
             public ProgressInfo(ProgressType type, string name)
             {
-                Type = type;
                 Name = name;
             }
 
-            public ProgressType Type { get; }
             public string Name { get; }
         }
     }
