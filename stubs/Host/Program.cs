@@ -47,7 +47,6 @@ namespace Dorrinex.EnterpriseManager.Host
             };
             new CompositionContainer(new DirectoryCatalog(Application.Instance.PluginPath)).ComposeParts(this);
             _pluginList.Items.AddRange(_plugins.OrderBy(p => (string)p.Metadata["Name"]).Select(p => (object)p.Metadata["Name"]).ToArray());
-            _pluginList.DoubleClick += (s, e) => OpenPlugin();
             Button open = new Button { Text = "Plugin öffnen", Dock = DockStyle.Bottom };
             open.Click += (s, e) => OpenPlugin();
             Button run = new Button { Text = "Funktion ausführen", Dock = DockStyle.Right, Width = 140 };
