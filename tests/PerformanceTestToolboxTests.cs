@@ -264,6 +264,12 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
             Assert.Equal(Testmanager.TestsToExecute.None, tests.Tests);
             Assert.False(start.Enabled);
 
+            // The settings failed the check, and a run still reports each test.
+            Check(control, "checkEditFileTemp").Checked = true;
+            Run(control);
+            Assert.Equal(new[] { 1, 1 }, _progress.Select(p => p.Value));
+            Check(control, "checkEditFileTemp").Checked = false;
+
             // "Alle" leaves the disabled objects test out.
             Check(control, "checkEditAll").Checked = true;
             Assert.Equal(255 - 4, (int)tests.Tests);
@@ -344,9 +350,10 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
         }
 
         [Fact]
-        public void ClosingDeletesTheTestFilesAndIsRefusedWhileARunIsActive()
+        public void WhileARunIsActiveStartStaysOffAndClosingIsRefusedAndKeepsTheTestFiles()
         {
             WriteSettings("APIProfileTestSettings.xml", "Fach");
+            WriteSettings("APIProfileTestSettingsB.xml", "Fach");
             TcpListener silent = SilentDorrinex();
             PluginUserControl control = Open();
             Check(control, "checkEditFileProfiles").Checked = true;
@@ -354,19 +361,22 @@ namespace Dorrinex.EnterpriseManager.Plugins.Tests
             ToolbarItem(control, "Start").PerformClick();
             TcpClient conversation = silent.AcceptTcpClient();
 
-            string profileFolder = Path.Combine(Application.GetConfigPath(), "APIProfileTest");
-            Assert.Equal(2, Directory.GetFiles(profileFolder).Length);
+            Check(control, "checkEditFileTemp").Checked = true;
+            Assert.False(ToolbarItem(control, "Start").Enabled);
+            SettingsList(control).SelectedIndex = 2;
+            Assert.False(ToolbarItem(control, "Start").Enabled);
 
-            // Every close request deletes the test files, also the refused one.
+            string profileFolder = Path.Combine(Application.GetConfigPath(), "APIProfileTest");
             Assert.False(_plugin.TryDestroyUserControl());
             Assert.False(control.IsDisposed);
-            Assert.Empty(Directory.GetFiles(profileFolder));
+            Assert.Equal(2, Directory.GetFiles(profileFolder).Length);
 
             conversation.Close();
             silent.Stop();
             WaitForTheRun(control);
             Assert.True(_plugin.TryDestroyUserControl());
             Assert.True(control.IsDisposed);
+            Assert.Empty(Directory.GetFiles(profileFolder));
         }
 
         [Fact]

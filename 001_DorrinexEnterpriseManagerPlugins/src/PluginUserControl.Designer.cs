@@ -17,6 +17,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PluginUserControl));
@@ -29,7 +30,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             this.groupControlDde = new DevExpress.XtraEditors.GroupControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.checkEditDdeSend = new DevExpress.XtraEditors.CheckEdit();
-            this.toolTipController1 = new DevExpress.Utils.ToolTipController();
+            this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
             this.groupControlDll = new DevExpress.XtraEditors.GroupControl();
             this.checkEditDllCSharp = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditDllCli = new DevExpress.XtraEditors.CheckEdit();
@@ -38,7 +39,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.checkEditFileProfiles = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditFileTemp = new DevExpress.XtraEditors.CheckEdit();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar2 = new DevExpress.XtraBars.Bar();
             this.barEditItemSettingsList = new DevExpress.XtraBars.BarEditItem();
             this.repositoryItemComboBoxSettings = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
@@ -49,7 +50,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.panelControlOptions = new DevExpress.XtraEditors.PanelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.splitContainerTestsAndLogs = new System.Windows.Forms.SplitContainer();

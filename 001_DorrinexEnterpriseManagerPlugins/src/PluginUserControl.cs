@@ -233,9 +233,9 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 textEditObjectCount.Enabled = true;
                 checkEditDataObjects.Enabled = true;
             }
-            // Each of the following checks sets the enabled state of textEditObjectCount and
-            // checkEditDataObjects again. Only the state from the last check, the box, stays. The
-            // error message still lists every missing field.
+            // The following checks only disable textEditObjectCount and checkEditDataObjects, so
+            // the objects test stays enabled only when folder, type, account number and box are all
+            // valid. The error message lists every missing field.
             _testMan.DatabaseType = newType;
             if (string.IsNullOrEmpty(_testMan.DatabaseType))
             {
@@ -245,18 +245,11 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 if (response) { response = false; }
                 missingSettings.AppendLine("Datenbankart");
             }
-            else
-            {
-                textEditObjectCount.Enabled = true;
-                checkEditDataObjects.Enabled = true;
-            }
             try
             {
                 // Null, empty, non-numeric or overflowing text ends up in the catch and is
                 // reported as a missing account number. Zero and negative numbers are accepted.
                 _testMan.AccountNumber = int.Parse(newAccount);
-                checkEditDataObjects.Enabled = true;
-                textEditObjectCount.Enabled = true;
             }
             catch
             {
@@ -274,11 +267,6 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 checkEditDataObjects.Checked = false;
                 if (response) { response = false; }
                 missingSettings.AppendLine("Office Manager-Fach");
-            }
-            else
-            {
-                textEditObjectCount.Enabled = true;
-                checkEditDataObjects.Enabled = true;
             }
             _testMan.Comment = comment;
             if (!response)
@@ -499,7 +487,8 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 if (edit.Checked)
                 {
                     _testMan.Tests |= (Testmanager.TestsToExecute)testValue;
-                    this.barLargeButtonItemStart.Enabled = true;
+                    // Start stays off while a run is active.
+                    this.barLargeButtonItemStart.Enabled = _canClose;
                 }
                 else
                 {
@@ -539,9 +528,9 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
         /// <param name="e">Parameter des Ereignisaufrufs</param>
         private void backgroundWorkerTests_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // Runs on the UI thread. It needs ActiveDatenbankInfo to be set, and that only happens
-            // in a successful SetAndCheckSettings with a matching database entry.
-            ProgressValueEventArgs progressEvent = new ProgressValueEventArgs(e.ProgressPercentage, new ProgressValueEventArgs.ProgressInfo(ProgressValueEventArgs.ProgressInfo.ProgressType.UsageOfTotalNumberOfItems, this.ActiveDatenbankInfo.CustomName), _testMan.NumberOfTests, "");
+            // Runs on the UI thread. ActiveDatenbankInfo is only set by a successful
+            // SetAndCheckSettings with a matching database entry; without it the progress has no name.
+            ProgressValueEventArgs progressEvent = new ProgressValueEventArgs(e.ProgressPercentage, new ProgressValueEventArgs.ProgressInfo(ProgressValueEventArgs.ProgressInfo.ProgressType.UsageOfTotalNumberOfItems, this.ActiveDatenbankInfo?.CustomName), _testMan.NumberOfTests, "");
             PluginEventProvider.Instance.OnRaiseProgressEvent(progressEvent);
         }
 
@@ -654,10 +643,10 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 }
                 OpenXml(true);
                 // Tests is not reset when the file changes. The Start state follows the boxes that
-                // are still checked.
+                // are still checked, and stays off while a run is active.
                 if (_testMan.Tests != 0)
                 {
-                    this.barLargeButtonItemStart.Enabled = true;
+                    this.barLargeButtonItemStart.Enabled = _canClose;
                 }
                 else
                 {
@@ -694,9 +683,8 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
         /// <returns></returns>
         public bool CanClose()
         {
-            // This runs on every close request, even while tests are running and closing is
-            // refused.
-            _testMan.DeleteFiles();
+            // The test files are deleted only when closing is allowed, not under a running test.
+            if (_canClose) { _testMan.DeleteFiles(); }
             return _canClose;
         }
 

@@ -51,13 +51,15 @@ namespace DevExpress.Utils
     /// <summary>
     /// Zeigt die SuperTips der Editoren, denen er zugewiesen ist, als Tooltip.
     /// </summary>
-    public class ToolTipController : Component
+    public class ToolTipController : ToolTip
     {
-        private readonly ToolTip _toolTip = new ToolTip();
+        public ToolTipController(IContainer container) : base(container)
+        {
+        }
 
         internal void SetSuperTip(Control control, SuperToolTip tip)
         {
-            _toolTip.SetToolTip(control, string.Join(Environment.NewLine, tip.Items.Select(i => i.Text)));
+            SetToolTip(control, string.Join(Environment.NewLine, tip.Items.Select(i => i.Text)));
         }
     }
 
@@ -93,6 +95,20 @@ namespace DevExpress.Utils
     public class ImageCollection : Component, ISupportInitialize
     {
         private readonly ImageList _list = new ImageList();
+
+        public ImageCollection(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _list.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         public ImageCollectionStreamer ImageStream
         {
@@ -491,6 +507,11 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarManager : Component, ISupportInitialize
     {
+        public BarManager(IContainer container)
+        {
+            container.Add(this);
+        }
+
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowShowToolbarsPopup { get; set; }
