@@ -37,7 +37,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             // Measures from the last Start(). Without a call to Start, it measures from
             // DateTime.MinValue.
             _span = DateTime.Now.Subtract(_start).TotalMilliseconds;
-            _logFile.WriteLine(content + ": " + (_span).ToString());
+            _logFile.WriteLine(content + ": " + _span.ToString());
         }
 
         public string CurrentLog { get; set; }
@@ -58,8 +58,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 // their own outer characters.
                 _separator = "******************************************************* " + _section + " *******************************************************";
                 // A null section throws here.
-                int length = value.Length;
-                int halflength = length / 2;
+                int halflength = value.Length / 2;
                 _separator = _separator.Remove(0, halflength);
                 _separator = _separator.Remove(_separator.Length - halflength, halflength);
             }

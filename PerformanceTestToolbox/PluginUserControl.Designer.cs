@@ -335,7 +335,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             this.barLargeButtonItemLogs.ImageOptions.ImageIndex = 2;
             this.barLargeButtonItemLogs.Name = "barLargeButtonItemLogs";
             this.barLargeButtonItemLogs.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barLargeButtonItemLogs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItemLogs_CheckedChanged);
+            this.barLargeButtonItemLogs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemLogs_ItemClick);
             // 
             // barLargeButtonItemStart
             // 
@@ -437,7 +437,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
             this.Controls.Add(this.barDockControlTop);
             this.Name = "PluginUserControl";
             this.Size = new System.Drawing.Size(530, 502);
-            this.Load += new System.EventHandler(this.ToolboxForm_Load);
+            this.Load += new System.EventHandler(this.PluginUserControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this.checkEditDataObjects.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditDataPing.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditAll.Properties)).EndInit();

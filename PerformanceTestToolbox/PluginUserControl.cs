@@ -326,7 +326,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
         /// </summary>
         /// <param name="sender">Das Element, von dem aus der Ladeevent ausgelöst wurde</param>
         /// <param name="e">Parameter des Ladeevents</param>
-        private void ToolboxForm_Load(object sender, EventArgs e)
+        private void PluginUserControl_Load(object sender, EventArgs e)
         {
             if(!_disabled)
             {
@@ -347,8 +347,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                 // order.
                 if (this.repositoryItemComboBoxSettings.Items.Count >= 2)
                 {
-                    object firstSettings = this.repositoryItemComboBoxSettings.Items[1];
-                    this.barEditItemSettingsList.EditValue = firstSettings;
+                    this.barEditItemSettingsList.EditValue = this.repositoryItemComboBoxSettings.Items[1];
                     // Loads _currentSettingsFilePath, which is still the default path set in the
                     // constructor.
                     OpenXml(true);
@@ -369,7 +368,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
         /// <param name="e">Parameter des Ereignisaufrufs</param>
         private void barButtonItemStart_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if ((_testMan.Tests != 0))
+            if (_testMan.Tests != 0)
             {
                 if (!string.IsNullOrEmpty(this.textEditObjectCount.Text))
                 {
@@ -630,7 +629,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
                         // second item, otherwise the index is out of range.
                         item = this.repositoryItemComboBoxSettings.Items[1];
                         this.barEditItemSettingsList.EditValue = item;
-                        ((DevExpress.XtraEditors.ComboBoxEdit)sender).SelectedIndex = 1;
+                        edit.SelectedIndex = 1;
                         repositoryItemComboBoxSettings_SelectedIndexChanged(edit, new EventArgs());
                         return;
                     }
@@ -662,7 +661,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PerformanceTestToolbox
         /// </summary>
         /// <param name="sender">Das Element, von dem aus der Ereignisaufruf ausgeführt wurde.</param>
         /// <param name="e">Parameter des Ereignisaufrufs</param>
-        private void barCheckItemLogs_CheckedChanged(object sender, ItemClickEventArgs e)
+        private void barButtonItemLogs_ItemClick(object sender, ItemClickEventArgs e)
         {
             FoundationDialogStarter.ShowLogFilesDialog(_pluginName, LogfileContentType.Debug, this);
         }

@@ -133,7 +133,7 @@ namespace Dorrinex.EnterpriseManager.Plugins.PortalLmgImportExport
                 PortalLmgExportStartData.ExportImportFunction function;
                 // The result of TryParse is ignored: an unknown or null name leaves function at
                 // None (0), so no export runs.
-                PortalLmgExportStartData.ExportImportFunction.TryParse(initData.FunctionName, out function);
+                Enum.TryParse(initData.FunctionName, out function);
                 // Only Export starts a run; ExportForMove is accepted by TryParse but does nothing
                 // here.
                 if (PortalLmgExportStartData.ExportImportFunction.Export == function)

@@ -5,7 +5,7 @@ using Dorrinex.EnterpriseManager.Foundation.Plugin;
 
 namespace Dorrinex.EnterpriseManager.Plugins.PortalLmgImportExport
 {
-    public partial class WizardControl : DevExpress.XtraEditors.XtraUserControl, Dorrinex.EnterpriseManager.Foundation.Plugin.IWizardControl
+    public partial class WizardControl : DevExpress.XtraEditors.XtraUserControl, IWizardControl
     {
         private PortalLmgExportStartData _data = null;
         const string ChooseText = "Speicherpfad wählen...";

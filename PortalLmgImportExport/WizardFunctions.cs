@@ -24,15 +24,15 @@ namespace Dorrinex.EnterpriseManager.Plugins.PortalLmgImportExport
         {
             // Takes the data path of the database entry named exactly "StandardDB" (ordinal,
             // case-sensitive); returns null if no such entry exists.
-            string installationPath = Application.Instance.CurrentConfiguration.DatenbankInfos.FirstOrDefault(x => x.Name.Equals("StandardDB"))?.DatenPfad;
-            if (!string.IsNullOrWhiteSpace(installationPath))
+            string path = Application.Instance.CurrentConfiguration.DatenbankInfos.FirstOrDefault(x => x.Name.Equals("StandardDB"))?.DatenPfad;
+            if (!string.IsNullOrWhiteSpace(path))
             {
                 // The result is the data path plus lmq\localData\ and the ZIP file name; null or
                 // whitespace paths are returned unchanged.
-                installationPath = System.IO.Path.Combine(installationPath, @"lmq\localData\" + WizardControl.ZipFileName);
+                path = System.IO.Path.Combine(path, @"lmq\localData\" + WizardControl.ZipFileName);
             }
 
-            return installationPath;
+            return path;
         }
 
         /// <summary>
